@@ -129,6 +129,7 @@ namespace RoboSearchR.Tests
             Seed("2026-01-01 10:00:00", "A1", "A2");
             Seed("2026-02-01 10:00:00", "B1");
             Seed("2026-03-01 10:00:00", "C1");
+            Seed("2026-04-01 10:00:00", "D1");
 
             ModalDriver driver = new ModalDriver()
                 .Step<F_Delete>(f =>
@@ -138,7 +139,11 @@ namespace RoboSearchR.Tests
                 })
                 .Step<F_Delete>(f =>
                 {
-                    ModalDriver.Find<ListView>(f, "lvItems").Items.Cast<ListViewItem>().Single(i => i.Text == "2026-03-01 10:00:00").Selected = true;
+                    //複数選択しての削除
+                    foreach (ListViewItem item in ModalDriver.Find<ListView>(f, "lvItems").Items.Cast<ListViewItem>().Where(i => i.Text != "2026-02-01 10:00:00"))
+                    {
+                        item.Selected = true;
+                    }
                     ModalDriver.Find<Button>(f, "btnDeleteLV").PerformClick();
                 })
                 .Step<F_Delete>(f => f.Close());
