@@ -140,7 +140,7 @@ namespace RoboSearchR.Tests
                 .Step<F_Delete>(f =>
                 {
                     //複数選択しての削除
-                    foreach (ListViewItem item in ModalDriver.Find<ListView>(f, "lvItems").Items.Cast<ListViewItem>().Where(i => i.Text != "2026-02-01 10:00:00"))
+                    foreach (ListViewItem item in ModalDriver.Find<ListView>(f, "lvItems").Items.Cast<ListViewItem>().Where(i => i.Text == "2026-03-01 10:00:00" || i.Text == "2026-04-01 10:00:00"))
                     {
                         item.Selected = true;
                     }
