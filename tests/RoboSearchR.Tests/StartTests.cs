@@ -25,13 +25,13 @@ namespace RoboSearchR.Tests
             SQLiteDBCommon sqlcommon = new SQLiteDBCommon();
             Assert.False(File.Exists(sqlcommon.db_path));
 
-            C_DbCheck cHcheck = new C_DbCheck();
+            C_DbCheck cDbCheck = new C_DbCheck();
 
             Assert.True(File.Exists(sqlcommon.db_path));
             DataTable tables = sqlcommon.ExecuteDataTable("select name from sqlite_master where type = 'table' order by name", null);
             Assert.Equal(new[] { "s_result", "s_system", "s_time" }, new[] { tables.Rows[0][0], tables.Rows[1][0], tables.Rows[2][0] });
             Assert.Equal("1", sqlcommon.ExecuteDataTable("select ver from s_system", null).Rows[0][0].ToString());
-            Assert.True(cHcheck.DBVersionCheck());
+            Assert.True(cDbCheck.DBVersionCheck());
         }
 
         [Fact]

@@ -36,8 +36,8 @@ namespace RoboSearchR
             }
 
             //DB確認
-            C_DbCheck cHcheck = new C_DbCheck();
-            if (!cHcheck.DBVersionCheck())
+            C_DbCheck cDbCheck = new C_DbCheck();
+            if (!cDbCheck.DBVersionCheck())
             {
                 mt.ReleaseMutex();
                 return;
