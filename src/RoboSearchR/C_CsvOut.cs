@@ -102,7 +102,7 @@ namespace RoboSearchR
                 {
                     foreach (DataGridViewColumn dc in dv.Columns)
                     {
-                        swrite.Write(sp + "\"" + dc.HeaderText.ToString().Replace("\"", "\"\"") + "\"");
+                        swrite.Write(sp + "\"" + dc.HeaderText.Replace("\"", "\"\"") + "\"");
                         sp = ",";
                     }
                     swrite.WriteLine("");
